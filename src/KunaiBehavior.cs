@@ -54,7 +54,7 @@ public class KunaiBehavior : MonoBehaviour {
         mycol.enabled = false;
         mySprite.sprite = hit;
         body.velocity = Vector2.zero;
-        transform.parent = m.gameObject.transform;
+        transform.parent = m.transform;
         MasterAudio.PlaySound("HitWood");
         transform.DOShakeScale(.2f, 1f, 10, 90, true);
     }

@@ -30,7 +30,6 @@ public class GameObject
     public int layer;
     public bool activeSelf = true;
     public Transform transform;
-    public GameObject gameObject => this;
 
     public GameObject(string name)
     {
