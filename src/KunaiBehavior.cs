@@ -41,20 +41,20 @@ public class KunaiBehavior : MonoBehaviour {
   
     
     //stick the kunai into whatever it hits on the Ground or Target layer
-    void OnCollisionEnter2D(Collision2D m)
+    void OnCollisionEnter2D(Collision2D collision)
     {
-        if (m.gameObject.layer == LayerMask.NameToLayer("Ground") || m.gameObject.layer == LayerMask.NameToLayer("Target"))
+        if (collision.gameObject.layer == LayerMask.NameToLayer("Ground") || collision.gameObject.layer == LayerMask.NameToLayer("Target"))
         {
-            Hit(m.gameObject);        
+            Hit(collision.gameObject);        
         }       
     }
 
-    public void Hit(GameObject m)
+    public void Hit(GameObject other)
     {
         mycol.enabled = false;
         mySprite.sprite = hit;
         body.velocity = Vector2.zero;
-        transform.parent = m.transform;
+        transform.parent = other.transform;
         MasterAudio.PlaySound("HitWood");
         transform.DOShakeScale(.2f, 1f, 10, 90, true);
     }
