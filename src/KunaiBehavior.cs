@@ -11,7 +11,7 @@ public class KunaiBehavior : MonoBehaviour {
     public SpriteRenderer mySprite;
     public Sprite hit;
     public Sprite shot;
-    private Transform myDah;
+    private Transform myParent;
 
     //how much force to add to throw the kunai
     public float speed;
@@ -20,11 +20,11 @@ public class KunaiBehavior : MonoBehaviour {
     {
         // The first parent seen on enable is cached, so a kunai stuck to a target is moved back
         // under it when enabled again.
-        if (!myDah)
+        if (!myParent)
         {
-            myDah = transform.parent;
+            myParent = transform.parent;
         }
-        BacktoDah();
+        BackToParent();
         mycol.enabled = true;
         mySprite.sprite = shot;
         // The force adds to any remaining velocity; OnDisable zeroes it so each throw starts from
@@ -59,9 +59,9 @@ public class KunaiBehavior : MonoBehaviour {
         transform.DOShakeScale(.2f, 1f, 10, 90, true);
     }
 
-    public void BacktoDah()
+    public void BackToParent()
     {
-        transform.SetParent(myDah);
+        transform.SetParent(myParent);
     }
 
 }
